@@ -28,9 +28,8 @@ namespace com.bratanix
         public override void Load()
         {
             Afm = LoadString("Afm", string.Empty);
-            // Any stored int is cast without a range check; a missing value gives 0, which is
-            // File.
-            Output = (OutputEnum)LoadInt("Output", 0);
+            // Any stored int is cast without a range check; a missing value gives File.
+            Output = (OutputEnum)LoadInt("Output", (int)OutputEnum.File);
             OutputFolder = LoadString("OutputFolder", string.Empty);
             OutputPrinter = LoadString("OutputPrinter", string.Empty);
             // This default must stay equal to DataSeparator's DefaultValue so the grid treats an
